@@ -1,0 +1,17 @@
+using GoogleMobileAds.Api;
+
+namespace GoogleMobileAds.Common
+{
+    internal interface IGoogleMobileAdsInterstitialClient
+    {
+        void CreateInterstitialAd(string adUnitId);
+
+        void LoadAd(AdRequest request);
+        /// <summary>
+        /// Lets callers check readiness before calling ShowInterstitial.
+        /// </summary>
+        bool IsLoaded();
+        void ShowInterstitial();
+        void DestroyInterstitial();
+    }
+}
