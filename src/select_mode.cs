@@ -46,7 +46,7 @@ public class select_mode : MonoBehaviour {
 	
 	if(GUI.Button(new Rect(100,400, 128, 128),"",free_mood)) { 
 	
-	mood_id = 0;
+	menu.mood_id = 0;
 	toggle[0].SetActive(false);
 	toggle[1].SetActive(true);
 	}
@@ -54,13 +54,13 @@ public class select_mode : MonoBehaviour {
 	
 	 if(GUI.Button(new Rect(770,400, 128, 128),"",multi_mood)) { 
 	
-	mood_id = 1;
+	menu.mood_id = 1;
 	toggle[0].SetActive(false);
 	toggle[1].SetActive(true);
 	}
 	
 	// Logs on every OnGUI call, several times each frame.
-	Debug.Log(mood_id);
+	Debug.Log(menu.mood_id);
 	
 	
 		GUI.matrix = svMat; // restore matrix

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Acceleration : MonoBehaviour {
+
+	public static bool accel_bool;
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Drives a train; move_cars switches it off and on.
+/// </summary>
+public class Controller : MonoBehaviour {
+}

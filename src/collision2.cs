@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class collision2 : MonoBehaviour {
+
+	public static bool wel;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class copyfinalpop2 : MonoBehaviour {
+
+	public static bool pop2;
+}
