@@ -84,6 +84,10 @@ public class Commands
 				break;
 			case "show":
 				output.AddRange(Engine.Describe(Named(words[1])));
+				output.AddRange(Engine.Components(Named(words[1])).Select(c => c.GetType()).Distinct()
+					.Select(t => t.GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => t.Assembly == typeof(menu).Assembly && !f.IsLiteral))
+					.Where(fields => fields.Any())
+					.Select(fields => "  " + fields.First().DeclaringType.Name + " statics: " + string.Join(", ", fields.Select(f => f.Name + " = " + f.GetValue(null)))));
 				break;
 			case "prefs":
 				output.AddRange(Engine.Prefs.Select(p => "  " + p.Key + " = " + p.Value));

@@ -123,6 +123,10 @@ public static class iTween
 	{
 		foreach (Tween t in tweens.ToList())
 		{
+			if (!tweens.Contains(t))
+			{
+				continue;
+			}
 			if (t.target.destroyed)
 			{
 				tweens.Remove(t);
@@ -133,7 +137,8 @@ public static class iTween
 				continue;
 			}
 			t.elapsed += deltaTime;
-			float legs = t.duration > 0f ? t.elapsed / t.duration : 1f;
+			// A little slack, so a tween of whole frames ends on its last frame despite float sums.
+			float legs = t.duration > 0f ? t.elapsed / t.duration + 1e-5f : 1f;
 			bool done = !t.pingPong && legs >= 1f;
 			float part = done ? 1f : legs - (int)legs;
 			float eased = t.pingPong && (int)legs % 2 == 1 ? Ease(t.ease, 1f - part) : Ease(t.ease, part);
