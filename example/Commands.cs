@@ -237,7 +237,10 @@ public class Commands
 			other.AddComponent<Rigidbody>().velocity = new Vector3(speed, 0f, 0f);
 			Object.Destroy(other);
 		}
-		Engine.Send(go, message, collider);
+		if (!Engine.Send(go, message, collider))
+		{
+			throw new CommandError("no script on " + go.name + " takes " + message);
+		}
 	}
 
 	static float Number(string text) { return float.Parse(text, CultureInfo.InvariantCulture); }

@@ -50,8 +50,6 @@ namespace UnityEngine
 		/// </summary>
 		public static readonly List<DrawnItem> Drawn = new List<DrawnItem>();
 
-		public static IReadOnlyList<GameObject> Objects { get { return objects; } }
-
 		public static IReadOnlyDictionary<string, int> Prefs { get { return PlayerPrefs.ints; } }
 
 		/// <summary>
@@ -129,12 +127,13 @@ namespace UnityEngine
 
 		/// <summary>
 		/// Sends a message from outside the frame (a trigger, a tap on the object, a canvas button),
-		/// then ends it as a frame ends: destroys and a scene load.
+		/// then ends it as a frame ends: destroys and a scene load. False when no script took it.
 		/// </summary>
-		public static void Send(GameObject go, string message, object arg)
+		public static bool Send(GameObject go, string message, object arg)
 		{
-			Dispatch(go, message, arg);
+			bool taken = Dispatch(go, message, arg);
 			Flush();
+			return taken;
 		}
 
 		/// <summary>
@@ -211,12 +210,14 @@ namespace UnityEngine
 			routines.RemoveAll(p => p.owner.destroyed || !p.owner.gameObject.activeSelf);
 		}
 
-		internal static void Dispatch(GameObject go, string message, object arg)
+		internal static bool Dispatch(GameObject go, string message, object arg)
 		{
+			bool taken = false;
 			foreach (MonoBehaviour b in go.components.OfType<MonoBehaviour>().ToList())
 			{
-				Call(b, message, arg);
+				taken |= Call(b, message, arg);
 			}
+			return taken;
 		}
 
 		internal static void StartRoutine(MonoBehaviour owner, IEnumerator routine)
@@ -265,7 +266,7 @@ namespace UnityEngine
 		/// Calls a message by name, private ones too, as the engine does; an exception is logged and
 		/// the frame goes on.
 		/// </summary>
-		static void Call(Component target, string message, object arg)
+		static bool Call(Component target, string message, object arg)
 		{
 			Type type = target.GetType();
 			if (!messages.TryGetValue((type, message), out MethodInfo m))
@@ -279,7 +280,7 @@ namespace UnityEngine
 			}
 			if (m == null)
 			{
-				return;
+				return false;
 			}
 			try
 			{
@@ -289,6 +290,7 @@ namespace UnityEngine
 			{
 				Report(target, message, e.InnerException);
 			}
+			return true;
 		}
 
 		static void Report(Component target, string message, Exception e)
