@@ -123,7 +123,6 @@ public class WorldTests : GameTest
 	{
 		GameManager.Instance.i_SelectedCar = 4;
 		Run("add title newmenu", "frame", "tap 800 600", "frame");
-		Assert.Same(GameManager.Instance, GameManager.Instance);
 		Assert.Equal(4, GameManager.Instance.i_SelectedCar);
 	}
 
