@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Mode select screen; either button stores mood_id (0 or 1) and swaps which toggle object is
+/// Mode select screen; either button stores menu.mood_id (0 or 1) and swaps which toggle object is
 /// active.
 /// </summary>
 public class select_mode : MonoBehaviour {
