@@ -41,7 +41,7 @@ namespace UnityEngine
 		static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
 
 		/// <summary>
-		/// Debug.Log lines, sounds, URLs, scene loads and ads, in order.
+		/// Debug.Log lines, sounds, URLs, scene loads, skyboxes and ads, in order.
 		/// </summary>
 		public static readonly List<string> Log = new List<string>();
 
@@ -92,6 +92,7 @@ namespace UnityEngine
 			destroyQueue.Clear();
 			invokes.Clear();
 			routines.Clear();
+			RenderSettings.skybox = null;
 			Log.Clear();
 			Drawn.Clear();
 			PlayerPrefs.ints.Clear();
@@ -104,7 +105,6 @@ namespace UnityEngine
 			Time.timeScale = 1f;
 			Time.deltaTime = 0f;
 			GUI.matrix = Matrix4x4.identity;
-			RenderSettings.skybox = null;
 		}
 
 		/// <summary>

@@ -1,5 +1,5 @@
 // Stand-in for Unity's static services (UnityEngine): not Unity. GUI records what it draws, the
-// screen is 1024x768 unless the host sets it, loads and URLs go to the engine's log.
+// screen is 1024x768 unless the host sets it, loads, URLs and the skybox go to the engine's log.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -100,8 +100,21 @@ namespace UnityEngine
 		public static void StartActivityIndicator() { }
 	}
 
+	/// <summary>
+	/// The renderer's settings: a new skybox goes to the engine's log.
+	/// </summary>
 	public static class RenderSettings
 	{
-		public static Material skybox { get; set; }
+		static Material sky;
+
+		public static Material skybox
+		{
+			get { return sky; }
+			set
+			{
+				sky = value;
+				Engine.Log.Add("skybox " + (value == null ? "none" : value.name));
+			}
+		}
 	}
 }

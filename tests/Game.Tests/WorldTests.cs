@@ -116,6 +116,7 @@ public class WorldTests : GameTest
 		Assert.True(Logged("Working"));
 		Assert.Equal(0f, Find("walker").transform.position.x, 3);
 		Assert.Equal("snow", RenderSettings.skybox.name);
+		Assert.True(Logged("skybox snow"));
 	}
 
 	[Fact]
