@@ -37,9 +37,14 @@ public class nitr_2 : MonoBehaviour
 
 	private void Next()
 	{
-		// Runs 1.5 s after a boost and ends it by clearing the flags and stopping the flame.
+		// Runs 1.5 s after a boost and ends it by clearing the flags, turning the p2 boost objects
+		// off and stopping the flame.
 		nitr_2.ntrs_p1_copy = false;
 		nitr_2.ntrs_p2_copy = false;
+		this.nit_for_p2[0].SetActive(false);
+		this.nit_for_p2[1].SetActive(false);
+		this.nit_for_p2[2].SetActive(false);
+		this.nit_for_p2[3].SetActive(false);
 		GameObject.Find("SimpleFlame(Blue)").particleSystem.Stop();
 	}
 

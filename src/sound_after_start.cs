@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// While on is true, PlayOneShot starts a new copy of the clip on every OnGUI call, so the copies
-/// overlap.
+/// When on becomes true, the next OnGUI call plays the clip once and clears on.
 /// </summary>
 public class sound_after_start : MonoBehaviour {
 
@@ -37,7 +36,7 @@ public class sound_after_start : MonoBehaviour {
 		
 		if(on){
 		audio.PlayOneShot(this.clip);
-		
+		on = false;
 		}
 		
 		

@@ -60,11 +60,12 @@ public Texture missionfails;
 				Handheld.SetActivityIndicatorStyle (AndroidActivityIndicatorStyle.Large);
 			}
 			
-			// Saved levels 1 to 8 all load the same "gameplay" scene. Any other value only sets
-			// the indicator style.
+			// Saved levels 1 to 8 all load the same "gameplay" scene. Any other value loads
+			// nothing.
 			if (GUI.Button (new Rect(400,550,220,75),"", restart))
 			{
-				
+				// timeScale carries across scene loads, so it is restored before the reload.
+				Time.timeScale = 1f;
 				Handheld.SetActivityIndicatorStyle (AndroidActivityIndicatorStyle.Large);
 				if(PlayerPrefs.GetInt("currentlevel") == 1){
                  Application.LoadLevel("gameplay");

@@ -129,5 +129,6 @@ public class RaceTests : GameTest
 		Run("wait 1");
 		Assert.Equal(140f, Find("cam").transform.eulerAngles.y, 2);
 		Assert.Contains("stopped", string.Join(" ", Engine.Describe(Find("SimpleFlame(Blue)"))));
+		Assert.False(Find("nit_for_p2[3]").activeSelf);
 	}
 }

@@ -65,6 +65,7 @@ public class StationTests : GameTest
 		Assert.Equal(0f, Time.timeScale);
 		Run("tap 450 580", "frame");
 		Assert.True(Logged("loaded scene 'gameplay'"));
+		Assert.Equal(1f, Time.timeScale);
 	}
 
 	[Fact]

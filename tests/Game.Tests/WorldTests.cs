@@ -77,7 +77,7 @@ public class WorldTests : GameTest
 		Assert.DoesNotContain("sound welcm on station", Engine.Log);
 		Run("send station OnTriggerEnter people", "set start sound_after_start on true", "frame 2");
 		Assert.Single(Engine.Log, "sound welcm on station");
-		Assert.Equal(2, Engine.Log.FindAll(l => l == "sound clip on start").Count);
+		Assert.Single(Engine.Log, "sound clip on start");
 	}
 
 	[Fact]
