@@ -9,13 +9,7 @@ public class main_menu : MonoBehaviour
 	private void Start()
 	{
 		// Flies the camera along the scene path named "path" over 20 seconds.
-		iTween.MoveTo(MainCamera, iTween.Hash(new object[]
-		{
-			"path",
-			iTweenPath.GetPath("path"),
-			"time",
-			20f
-		}));
+		iTween.MoveTo(MainCamera, iTween.Hash("path", iTweenPath.GetPath("path"), "time", 20f));
 	}
 
 	private void Update()

@@ -31,8 +31,8 @@ public class menu : MonoBehaviour
 
 	private void OnGUI()
 	{
-		this.scale.x = (float)Screen.width / this.originalWidth;
-		this.scale.y = (float)Screen.height / this.originalHeight;
+		this.scale.x = Screen.width / this.originalWidth;
+		this.scale.y = Screen.height / this.originalHeight;
 		this.scale.z = 1f;
 		Matrix4x4 matrix = GUI.matrix;
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, this.scale);
@@ -63,7 +63,7 @@ public class menu : MonoBehaviour
 
 	public void MultiMode()
 	{
-		base.audio.PlayOneShot(this.cliker);
+		audio.PlayOneShot(this.cliker);
 		menu.mood_id = 1;
 		this.toggle[0].SetActive(false);
 		this.toggle[1].SetActive(false);

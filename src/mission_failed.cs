@@ -37,7 +37,7 @@ public class mission_failed : MonoBehaviour
 	private void Start()
 	{
 		// Before any train finishes, no winner is set.
-		this.p1 = (this.p2 = (this.p3 = false));
+		this.p1 = this.p2 = this.p3 = false;
 		// fail is static and would otherwise carry over, so a restarted race could open straight
 		// onto this screen.
 		position_setter.fail = false;
@@ -79,8 +79,8 @@ public class mission_failed : MonoBehaviour
 	private void OnGUI()
 	{
 		// Scales the 1024x768 layout to the screen. For example, 2048x1536 gives 2x on both axes.
-		this.scale.x = (float)Screen.width / this.originalWidth;
-		this.scale.y = (float)Screen.height / this.originalHeight;
+		this.scale.x = Screen.width / this.originalWidth;
+		this.scale.y = Screen.height / this.originalHeight;
 		this.scale.z = 1f;
 		Matrix4x4 matrix = GUI.matrix;
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, this.scale);
@@ -129,12 +129,12 @@ public class mission_failed : MonoBehaviour
 			GUI.DrawTexture(new Rect(this.originalWidth / 2f - 276f, this.originalHeight - 526f, 552f, 526f), this.missionfail);
 			if (GUI.Button(new Rect(350f, 490f, 98f, 105f), string.Empty, this.menu))
 			{
-				base.audio.PlayOneShot(this.cions);
+				audio.PlayOneShot(this.cions);
 				Application.LoadLevel("mainmenu");
 			}
 			if (GUI.Button(new Rect(580f, 490f, 98f, 105f), string.Empty, this.restart))
 			{
-				base.audio.PlayOneShot(this.cions);
+				audio.PlayOneShot(this.cions);
 				Handheld.SetActivityIndicatorStyle(AndroidActivityIndicatorStyle.DontShow);
 				Application.LoadLevel("GamePlay");
 			}

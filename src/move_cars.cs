@@ -25,9 +25,9 @@ public class move_cars : MonoBehaviour
 		}
 		// Disables the controllers again at 0.1 s in case they were re-enabled during the first
 		// frames.
-		base.Invoke("checkfun", 0.1f);
+		Invoke("checkfun", 0.1f);
 		// After 6 s, all controllers are enabled and the race starts.
-		base.Invoke("fun_on", 6f);
+		Invoke("fun_on", 6f);
 	}
 
 	private void checkfun()

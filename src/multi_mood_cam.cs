@@ -90,8 +90,8 @@ public class multi_mood_cam : MonoBehaviour
 
 	private void OnGUI()
 	{
-		this.scale.x = (float)Screen.width / this.originalWidth;
-		this.scale.y = (float)Screen.height / this.originalHeight;
+		this.scale.x = Screen.width / this.originalWidth;
+		this.scale.y = Screen.height / this.originalHeight;
 		this.scale.z = 1f;
 		Matrix4x4 matrix = GUI.matrix;
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, this.scale);
@@ -109,51 +109,51 @@ public class multi_mood_cam : MonoBehaviour
 				if (GUI.Button(new Rect(70f, 310f, 206f, 206f), string.Empty, this.P1_B1_c))
 				{
 					multi_mood_cam.p1_enjine_id = 0;
-					base.audio.PlayOneShot(this.cions);
+					audio.PlayOneShot(this.cions);
 				}
 			}
 			else if (GUI.Button(new Rect(70f, 310f, 171f, 171f), string.Empty, this.P1_B1))
 			{
 				multi_mood_cam.p1_enjine_id = 0;
-				base.audio.PlayOneShot(this.cions);
+				audio.PlayOneShot(this.cions);
 			}
 			if (multi_mood_cam.p1_enjine_id == 1)
 			{
 				if (GUI.Button(new Rect(300f, 310f, 206f, 206f), string.Empty, this.P1_B2_c))
 				{
-					base.audio.PlayOneShot(this.cions);
+					audio.PlayOneShot(this.cions);
 					multi_mood_cam.p1_enjine_id = 1;
 				}
 			}
 			else if (GUI.Button(new Rect(300f, 310f, 171f, 171f), string.Empty, this.P1_B2))
 			{
-				base.audio.PlayOneShot(this.cions);
+				audio.PlayOneShot(this.cions);
 				multi_mood_cam.p1_enjine_id = 1;
 			}
 			if (multi_mood_cam.p1_enjine_id == 2)
 			{
 				if (GUI.Button(new Rect(540f, 310f, 206f, 206f), string.Empty, this.P1_B3_c))
 				{
-					base.audio.PlayOneShot(this.cions);
+					audio.PlayOneShot(this.cions);
 					multi_mood_cam.p1_enjine_id = 2;
 				}
 			}
 			else if (GUI.Button(new Rect(540f, 310f, 171f, 171f), string.Empty, this.P1_B3))
 			{
-				base.audio.PlayOneShot(this.cions);
+				audio.PlayOneShot(this.cions);
 				multi_mood_cam.p1_enjine_id = 2;
 			}
 			if (multi_mood_cam.p1_enjine_id == 3)
 			{
 				if (GUI.Button(new Rect(770f, 310f, 206f, 206f), string.Empty, this.P1_B4_c))
 				{
-					base.audio.PlayOneShot(this.cions);
+					audio.PlayOneShot(this.cions);
 					multi_mood_cam.p1_enjine_id = 3;
 				}
 			}
 			else if (GUI.Button(new Rect(770f, 310f, 171f, 171f), string.Empty, this.P1_B4))
 			{
-				base.audio.PlayOneShot(this.cions);
+				audio.PlayOneShot(this.cions);
 				multi_mood_cam.p1_enjine_id = 3;
 			}
 			// The player-two row uses the same x positions (70, 300, 540, 770) at y 550.
@@ -161,52 +161,52 @@ public class multi_mood_cam : MonoBehaviour
 			{
 				if (GUI.Button(new Rect(70f, 550f, 206f, 206f), string.Empty, this.P2_B1_c))
 				{
-					base.audio.PlayOneShot(this.cions);
+					audio.PlayOneShot(this.cions);
 					multi_mood_cam.p2_enjine_id = 0;
 				}
 			}
 			else if (GUI.Button(new Rect(70f, 550f, 171f, 171f), string.Empty, this.P2_B1))
 			{
-				base.audio.PlayOneShot(this.cions);
+				audio.PlayOneShot(this.cions);
 				multi_mood_cam.p2_enjine_id = 0;
 			}
 			if (multi_mood_cam.p2_enjine_id == 1)
 			{
 				if (GUI.Button(new Rect(300f, 550f, 206f, 206f), string.Empty, this.P2_B2_c))
 				{
-					base.audio.PlayOneShot(this.cions);
+					audio.PlayOneShot(this.cions);
 					multi_mood_cam.p2_enjine_id = 1;
 				}
 			}
 			else if (GUI.Button(new Rect(300f, 550f, 171f, 171f), string.Empty, this.P2_B2))
 			{
-				base.audio.PlayOneShot(this.cions);
+				audio.PlayOneShot(this.cions);
 				multi_mood_cam.p2_enjine_id = 1;
 			}
 			if (multi_mood_cam.p2_enjine_id == 2)
 			{
 				if (GUI.Button(new Rect(540f, 550f, 206f, 206f), string.Empty, this.P2_B3_c))
 				{
-					base.audio.PlayOneShot(this.cions);
+					audio.PlayOneShot(this.cions);
 					multi_mood_cam.p2_enjine_id = 2;
 				}
 			}
 			else if (GUI.Button(new Rect(540f, 550f, 171f, 171f), string.Empty, this.P2_B3))
 			{
-				base.audio.PlayOneShot(this.cions);
+				audio.PlayOneShot(this.cions);
 				multi_mood_cam.p2_enjine_id = 2;
 			}
 			if (multi_mood_cam.p2_enjine_id == 3)
 			{
 				if (GUI.Button(new Rect(770f, 550f, 206f, 206f), string.Empty, this.P2_B4_c))
 				{
-					base.audio.PlayOneShot(this.cions);
+					audio.PlayOneShot(this.cions);
 					multi_mood_cam.p2_enjine_id = 3;
 				}
 			}
 			else if (GUI.Button(new Rect(770f, 550f, 171f, 171f), string.Empty, this.P2_B4))
 			{
-				base.audio.PlayOneShot(this.cions);
+				audio.PlayOneShot(this.cions);
 				multi_mood_cam.p2_enjine_id = 3;
 			}
 		}
@@ -214,7 +214,7 @@ public class multi_mood_cam : MonoBehaviour
 		// three entries.
 		if (GUI.Button(new Rect(40f, 490f, 80f, 80f), string.Empty, this.back_menu))
 		{
-			base.audio.PlayOneShot(this.cions);
+			audio.PlayOneShot(this.cions);
 			this.reverse[0].SetActive(false);
 			this.reverse[1].SetActive(true);
 			this.reverse[2].SetActive(true);
@@ -222,7 +222,7 @@ public class multi_mood_cam : MonoBehaviour
 		// The engine ids and menu.mood_id are static, so they carry into GamePlay.
 		if (GUI.Button(new Rect(920f, 490f, 80f, 80f), string.Empty, this.playgame))
 		{
-			base.audio.PlayOneShot(this.cions);
+			audio.PlayOneShot(this.cions);
 			Handheld.SetActivityIndicatorStyle(AndroidActivityIndicatorStyle.DontShow);
 			Application.LoadLevel("GamePlay");
 		}

@@ -66,55 +66,34 @@ public class nitr_2 : MonoBehaviour
 
 	private void OnGUI()
 	{
-		this.scale.x = (float)Screen.width / this.originalWidth;
-		this.scale.y = (float)Screen.height / this.originalHeight;
+		this.scale.x = Screen.width / this.originalWidth;
+		this.scale.y = Screen.height / this.originalHeight;
 		this.scale.z = 1f;
 		Matrix4x4 matrix = GUI.matrix;
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, this.scale);
 		if (nitr_2.ntrs_p1_copy)
 		{
-			base.audio.PlayOneShot(this.nitruss, 0.2f);
+			audio.PlayOneShot(this.nitruss, 0.2f);
 			GameObject.Find("SimpleFlame(Blue)").particleSystem.Play();
 			// Cleared at once so one trigger starts the effect only once, even though OnGUI runs
 			// several times per frame.
 			nitr_2.ntrs_p1_copy = false;
-			base.Invoke("Next", 1.5f);
+			Invoke("Next", 1.5f);
 			// The camera pulls to a boost view. When it finishes, Back on this object returns it.
-			iTween.MoveTo(GameObject.Find("cam"), iTween.Hash(new object[]
-			{
-				"x",
-				-10.02f,
-				"y",
-				4.3f,
-				"z",
-				11.6f,
-				"islocal",
-				true,
-				"easetype",
-				iTween.EaseType.linear,
-				"oncomplete",
-				"Back",
-				"oncompletetarget",
-				base.gameObject
-			}));
-			iTween.RotateTo(GameObject.Find("cam"), iTween.Hash(new object[]
-			{
-				"y",
-				120,
-				"islocal",
-				true
-			}));
+			iTween.MoveTo(GameObject.Find("cam"), iTween.Hash("x", -10.02f, "y", 4.3f, "z", 11.6f, "islocal", true,
+				"easetype", iTween.EaseType.linear, "oncomplete", "Back", "oncompletetarget", gameObject));
+			iTween.RotateTo(GameObject.Find("cam"), iTween.Hash("y", 120, "islocal", true));
 		}
 		if (nitr_2.ntrs_p2_copy)
 		{
 			nitr_2.ntrs_p2_copy = false;
-			base.audio.PlayOneShot(this.nitruss, 0.2f);
+			audio.PlayOneShot(this.nitruss, 0.2f);
 			// nit_for_p2 needs at least four entries.
 			this.nit_for_p2[0].SetActive(true);
 			this.nit_for_p2[1].SetActive(true);
 			this.nit_for_p2[2].SetActive(true);
 			this.nit_for_p2[3].SetActive(true);
-			base.Invoke("Next", 1.5f);
+			Invoke("Next", 1.5f);
 		}
 		GUI.matrix = matrix;
 	}
@@ -123,12 +102,6 @@ public class nitr_2 : MonoBehaviour
 	{
 		// Snaps the camera to its normal offset and turns it back to yaw 140.
 		GameObject.Find("cam").transform.localPosition = new Vector3(-8.4f, 3.9f, 11.87f);
-		iTween.RotateTo(GameObject.Find("cam"), iTween.Hash(new object[]
-		{
-			"y",
-			140,
-			"islocal",
-			true
-		}));
+		iTween.RotateTo(GameObject.Find("cam"), iTween.Hash("y", 140, "islocal", true));
 	}
 }

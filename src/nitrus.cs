@@ -60,8 +60,8 @@ public class nitrus : MonoBehaviour
 
 	private void OnGUI()
 	{
-		this.scale.x = (float)Screen.width / this.originalWidth;
-		this.scale.y = (float)Screen.height / this.originalHeight;
+		this.scale.x = Screen.width / this.originalWidth;
+		this.scale.y = Screen.height / this.originalHeight;
 		this.scale.z = 1f;
 		Matrix4x4 matrix = GUI.matrix;
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, this.scale);
@@ -69,8 +69,8 @@ public class nitrus : MonoBehaviour
 		// pass.
 		if (nitrus.ntrs_p1)
 		{
-			base.Invoke("Next", 1.5f);
-			base.audio.PlayOneShot(this.nitruss, 0.2f);
+			Invoke("Next", 1.5f);
+			audio.PlayOneShot(this.nitruss, 0.2f);
 			nitrus.ntrs_p2 = true;
 			nitrus.ntrs_p1 = false;
 			GameObject.Find("SimpleFlame(Blue)").particleSystem.Play();
@@ -78,45 +78,24 @@ public class nitrus : MonoBehaviour
 			this.nit_for_p2[1].SetActive(true);
 			// Index 2 is skipped here. In two-player mode the block below switches it on.
 			this.nit_for_p2[3].SetActive(true);
-			base.Invoke("Next", 1.5f);
+			Invoke("Next", 1.5f);
 			// The camera pulls to a boost view. When it finishes, Back on this object returns it.
-			iTween.MoveTo(GameObject.Find("cam_green"), iTween.Hash(new object[]
-			{
-				"x",
-				-12.4f,
-				"y",
-				3.9f,
-				"z",
-				4.63f,
-				"islocal",
-				true,
-				"easetype",
-				iTween.EaseType.linear,
-				"oncomplete",
-				"Back",
-				"oncompletetarget",
-				base.gameObject
-			}));
-			iTween.RotateTo(GameObject.Find("cam_green"), iTween.Hash(new object[]
-			{
-				"y",
-				111.4601,
-				"islocal",
-				true
-			}));
+			iTween.MoveTo(GameObject.Find("cam_green"), iTween.Hash("x", -12.4f, "y", 3.9f, "z", 4.63f, "islocal", true,
+				"easetype", iTween.EaseType.linear, "oncomplete", "Back", "oncompletetarget", gameObject));
+			iTween.RotateTo(GameObject.Find("cam_green"), iTween.Hash("y", 111.4601, "islocal", true));
 		}
 		// The p2 effect plays only in two-player mode. Otherwise ntrs_p2 stays set until Next
 		// clears it.
 		if (menu.mood_id == 1 && nitrus.ntrs_p2)
 		{
-			base.Invoke("Next", 1.5f);
-			base.audio.PlayOneShot(this.nitruss, 0.2f);
+			Invoke("Next", 1.5f);
+			audio.PlayOneShot(this.nitruss, 0.2f);
 			nitrus.ntrs_p2 = false;
 			this.nit_for_p2[0].SetActive(true);
 			this.nit_for_p2[1].SetActive(true);
 			this.nit_for_p2[2].SetActive(true);
 			this.nit_for_p2[3].SetActive(true);
-			base.Invoke("Next", 1.5f);
+			Invoke("Next", 1.5f);
 		}
 		GUI.matrix = matrix;
 	}
@@ -125,12 +104,6 @@ public class nitrus : MonoBehaviour
 	{
 		// Snaps cam_green to its normal offset and turns it back to yaw 128.4239.
 		GameObject.Find("cam_green").transform.localPosition = new Vector3(-7.92f, 4.28f, 12.99f);
-		iTween.RotateTo(GameObject.Find("cam_green"), iTween.Hash(new object[]
-		{
-			"y",
-			128.4239,
-			"islocal",
-			true
-		}));
+		iTween.RotateTo(GameObject.Find("cam_green"), iTween.Hash("y", 128.4239, "islocal", true));
 	}
 }
