@@ -21,8 +21,8 @@ public class menu : MonoBehaviour
 		// timeScale is global and survives scene loads, so a finish screen that froze time at 0
 		// would otherwise leave the menu paused.
 		Time.timeScale = 1f;
-		// -1 is SleepTimeout.NeverSleep, which keeps the screen from dimming.
-		Screen.sleepTimeout = -1;
+		// Keeps the screen from dimming.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 
 	private void Update()

@@ -98,7 +98,7 @@ public class multi_mood_cam : MonoBehaviour
 		// With free set, only the back and play buttons are drawn.
 		if (!this.free)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, 1024f, 768f), this.bg);
+			GUI.DrawTexture(new Rect(0f, 0f, this.originalWidth, this.originalHeight), this.bg);
 			GUI.DrawTexture(new Rect(this.originalWidth / 2f - 214f, 230f, 428f, 56f), this.title);
 			// The vs badge is centred: 512 - 37 = 475.
 			GUI.DrawTexture(new Rect(this.originalWidth / 2f - 37f, 500f, 75f, 56f), this.vs);

@@ -42,7 +42,7 @@ public class select_mode : MonoBehaviour {
         // substitute matrix - only scale is altered from standard
         GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
 	
-	GUI.DrawTexture(new Rect(0,0, 1024, 768),mood_bj); 
+	GUI.DrawTexture(new Rect(0,0, originalWidth, originalHeight),mood_bj); 
 	
 	if(GUI.Button(new Rect(100,400, 128, 128),"",free_mood)) { 
 	
