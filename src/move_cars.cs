@@ -25,12 +25,12 @@ public class move_cars : MonoBehaviour
 		}
 		// Disables the controllers again at 0.1 s in case they were re-enabled during the first
 		// frames.
-		Invoke("checkfun", 0.1f);
+		Invoke("holdTrains", 0.1f);
 		// After 6 s, all controllers are enabled and the race starts.
-		Invoke("fun_on", 6f);
+		Invoke("releaseTrains", 6f);
 	}
 
-	private void checkfun()
+	private void holdTrains()
 	{
 		Debug.Log("checkfun");
 		for (int i = 0; i < this.players.Length; i++)
@@ -43,7 +43,7 @@ public class move_cars : MonoBehaviour
 		}
 	}
 
-	private void fun_on()
+	private void releaseTrains()
 	{
 		Debug.Log(this.players.Length);
 		for (int i = 0; i < this.players.Length; i++)

@@ -67,14 +67,14 @@ public class position_setter : MonoBehaviour {
 
 	}
 	
- void OnTriggerEnter(Collider a)
+ void OnTriggerEnter(Collider other)
 {
   
-  Debug.Log("collider tag" + a.transform.tag);
+  Debug.Log("collider tag" + other.transform.tag);
   
    // Tags are checked independently, so one collider could match at most one branch; p1 or p2 sets
    // gameover, while the enemy sets fail but leaves gameover false.
-   if (a.transform.tag=="p1")
+   if (other.transform.tag=="p1")
   {
 		p1 = true;
 		Debug.Log("Player 1 WINS");
@@ -82,14 +82,14 @@ public class position_setter : MonoBehaviour {
 		Time.timeScale =0;
   }
 	
-   if (a.transform.tag=="p2")
+   if (other.transform.tag=="p2")
   {
 		p2 = true;
 		Debug.Log("Player 2 WINS");
 		gameover = true;
 		Time.timeScale =0;
   }
-	 if (a.transform.tag=="eneme")
+	 if (other.transform.tag=="eneme")
   {
 		p3 = true;
 		fail = true;

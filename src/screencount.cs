@@ -29,9 +29,9 @@ public class screencount : MonoBehaviour {
 	
 
 		
-	void OnTriggerEnter(Collider a)
+	void OnTriggerEnter(Collider other)
 	{
-	if(a.transform.tag == "Finish")
+	if(other.transform.tag == "Finish")
 	{
 			incb = true;
 	}

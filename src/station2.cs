@@ -48,7 +48,7 @@ public class station2 : MonoBehaviour {
 		 GUI.DrawTexture(new Rect(0f,400f,256f,128f),po);
 		 GUI.Label(new Rect(420f,300f,100f,100f),"Station is ahead. Stop the Train.",fon);
 			
-		 Invoke("hideone1",2f);
+		 Invoke("hideBanner",2f);
 			
 		}
 		 GUI.matrix = svMat;
@@ -58,7 +58,7 @@ public class station2 : MonoBehaviour {
 	}
 	
 	
-	void hideone1(){
+	void hideBanner(){
 	
 		ctwo = false;
 	

@@ -47,7 +47,7 @@ public class stationpopup : MonoBehaviour {
 		 GUI.DrawTexture(new Rect(0f,400f,256f,128f),po);
 		 GUI.Label(new Rect(420f,300f,100f,100f),"Station is ahead. Stop the Train.",fon);
 			
-		 Invoke("hideone1",2f);
+		 Invoke("hideBanner",2f);
 			
 		}
 		 GUI.matrix = svMat;
@@ -57,7 +57,7 @@ public class stationpopup : MonoBehaviour {
 	}
 	
 	
-	void hideone1(){
+	void hideBanner(){
 	
 		one1 = false;
 	

@@ -24,9 +24,9 @@ public Texture missionfails;
 	/// <summary>
 	/// Only a collider tagged Player fails the mission, and the station2 banner is hidden at once.
 	/// </summary>
-	void OnTriggerEnter (Collider diba1) {
+	void OnTriggerEnter (Collider other) {
 		
-		if(diba1.transform.tag=="Player"){
+		if(other.transform.tag=="Player"){
 			
 			station2.ctwo = false;
 			falo = true;

@@ -4,7 +4,7 @@ public class time : MonoBehaviour {
 	public Vector3 scale;
 	public float originalWidth = 1024f;
 	public float originalHeight = 768f;
-	private int timee;
+	private int secondsLeft;
 	public float timeremianing =6f;
 	
 	public GUIStyle font;
@@ -22,7 +22,7 @@ public class time : MonoBehaviour {
     /// </summary>
     void Update() {
        timeremianing -= Time.deltaTime;
-       timee = (int) timeremianing;
+       secondsLeft = (int) timeremianing;
 		
     }
 	
@@ -36,7 +36,7 @@ public class time : MonoBehaviour {
 		 // While pause.gamepause2 is true, nothing is drawn and timeo is not set.
 		 if(pause.gamepause2 == false){
             if (timeremianing > 1){
-                    GUI.Label(new Rect(330f,100f,400f,400f),timee.ToString(),font);
+                    GUI.Label(new Rect(330f,100f,400f,400f),secondsLeft.ToString(),font);
 					
             }else {
                 timeo = true;

@@ -18,8 +18,8 @@ public class welcome : MonoBehaviour {
 	/// Plays the clip once per entering collider tagged "people"; this needs an AudioSource on the
 	/// object.
 	/// </summary>
-	void OnTriggerEnter (Collider r){
-		if (r.transform.tag == "people"){
+	void OnTriggerEnter (Collider other){
+		if (other.transform.tag == "people"){
 			audio.PlayOneShot(welcm);
 		}
 	}
